@@ -68,12 +68,12 @@ namespace Spark.Launcher {
             if (IsValid)
             {
                 // Only resource set objects contribute devices; any other child object is ignored.
-                XmlNodeList modules = resourceSetGroup.SelectNodes("./OBJECT[@CLASSNAME=\"CBuildSettings_ResourcesSet\"]");
-                foreach (XmlNode module in modules)
+                XmlNodeList resourceSets = resourceSetGroup.SelectNodes("./OBJECT[@CLASSNAME=\"CBuildSettings_ResourcesSet\"]");
+                foreach (XmlNode resourceSet in resourceSets)
                 {
                     // Each resource set must have a "Supported devices" property, otherwise this
                     // throws. The value is pipe separated, e.g. "A|B" gives two devices.
-                    string[] supported = module.SelectSingleNode("./*/PROPERTY[@NAME=\"Supported devices\"]").InnerText.Split('|');
+                    string[] supported = resourceSet.SelectSingleNode("./*/PROPERTY[@NAME=\"Supported devices\"]").InnerText.Split('|');
                     // Devices from all resource sets are appended without removing duplicates.
                     SupportedDevices.AddRange(supported);
                 }
